@@ -117,7 +117,7 @@ namespace Dralelor {
 
                 WebClient wc = new WebClient(); //HTTP Basic Authentication
 
-                wc.Headers.Add("Host", "dyna.dnserver.com");
+                wc.Headers.Add("Host", "dyna.dnsever.com");
                 wc.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(Cert)));
                 wc.Headers.Add("User-Agent", "DDNS Client");
 
@@ -184,7 +184,7 @@ namespace Dralelor {
                 string Cert = strUserName + ":" + strAuthCode;
 
                 WebClient wc = new WebClient(); //HTTP Basic Authentication
-                wc.Headers.Add("Host", "dyna.dnserver.com");
+                wc.Headers.Add("Host", "dyna.dnsever.com");
                 wc.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(Cert)));
                 wc.Headers.Add("User-Agent", "DDNS Client");
 
@@ -222,6 +222,8 @@ namespace Dralelor {
                 }
                 if (m_ucode.Equals("720") || m_ucode.Equals("721") || m_ucode.Equals("701")) {
                     isUpdated = true;
+                } else {
+                    isUpdated = false;
                 }
             } catch (System.Net.WebException) {
                 isUpdated = false;
