@@ -4,13 +4,19 @@
 # dyna.dnsever.com, for the accounts in accounts.json beside it. The program
 # reaches it through the http_proxy setting. Usage: dnsever.py [PORT] (8053;
 # 0 takes a free port). It prints the port it listens on.
-import base64, json, os, re, sys
+# The login and the update are answered only over HTTPS: a CONNECT to
+# dyna.dnsever.com:443 is served with dnsever.crt, a certificate made for the
+# stand-in, which the user trusts as the README says.
+import base64, json, os, re, ssl, sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import unquote, urlsplit
 from xml.sax.saxutils import quoteattr
 
-with open(os.path.join(os.path.dirname(os.path.abspath(__file__)), 'accounts.json'), encoding='utf-8') as f:
+HERE = os.path.dirname(os.path.abspath(__file__))
+with open(os.path.join(HERE, 'accounts.json'), encoding='utf-8') as f:
     ACCOUNTS = json.load(f)
+TLS = ssl.create_default_context(ssl.Purpose.CLIENT_AUTH)
+TLS.load_cert_chain(os.path.join(HERE, 'dnsever.crt'), os.path.join(HERE, 'dnsever.key'))
 
 MESSAGES = {'101': 'no user id', '102': 'no auth code', '103': 'login failed', '201': 'no host parameter',
             '202': 'no ddns host', '304': 'not your host', '700': 'ok', '702': 'update failed',
@@ -61,14 +67,25 @@ def update(account, code, query, caller):
 
 
 class Proxy(BaseHTTPRequestHandler):
+    tunnel = False
+
+    def do_CONNECT(self):
+        self.send_response(200, 'Connection established')
+        self.end_headers()
+        self.connection = TLS.wrap_socket(self.connection, server_side=True)
+        self.rfile, self.wfile = self.connection.makefile('rb'), self.connection.makefile('wb')
+        self.tunnel, self.close_connection = True, False
+
     def do_GET(self):
-        url = urlsplit(self.path)
+        url = urlsplit('https://' + self.headers.get('Host', '') + self.path if self.tunnel else self.path)
         caller = self.client_address[0]
         code, account = login(self.headers.get('Authorization', ''))
         if url.hostname == 'dnsever.com':
             self.answer(200, 'text/html', '<html><body>DNSever</body></html>')
         elif url.hostname == 'dyna.dnsever.com' and url.path == '/getip.php':
             self.answer(200, 'text/plain', caller)
+        elif url.scheme != 'https' and url.path in ('/gethost.php', '/update.php'):
+            self.answer(403, 'text/plain', 'https only')
         elif url.hostname == 'dyna.dnsever.com' and url.path == '/gethost.php':
             self.answer(200, 'text/xml', element('dnsever', [], gethost(account, code)))
         elif url.hostname == 'dyna.dnsever.com' and url.path == '/update.php':

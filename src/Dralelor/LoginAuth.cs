@@ -121,7 +121,7 @@ namespace Dralelor {
                 wc.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(Cert)));
                 wc.Headers.Add("User-Agent", "DDNS Client");
 
-                Stream RecvStream = wc.OpenRead("http://dyna.dnsever.com/gethost.php");
+                Stream RecvStream = wc.OpenRead("https://dyna.dnsever.com/gethost.php");
                 StreamReader sr = new StreamReader(RecvStream, System.Text.Encoding.UTF8);
                 var RecvString = sr.ReadToEnd();
 
@@ -188,7 +188,7 @@ namespace Dralelor {
                 wc.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(Cert)));
                 wc.Headers.Add("User-Agent", "DDNS Client");
 
-                Stream RecvStream = wc.OpenRead("http://dyna.dnsever.com/update.php?" + sb.ToString());
+                Stream RecvStream = wc.OpenRead("https://dyna.dnsever.com/update.php?" + sb.ToString());
                 StreamReader sr = new StreamReader(RecvStream, System.Text.Encoding.UTF8);
                 var RecvString = sr.ReadToEnd();
 
