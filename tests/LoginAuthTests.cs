@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
 using Dralelor;
 using Xunit;
 
@@ -74,6 +76,7 @@ namespace DDNSClient.Tests {
                 string saved = Encrypt.Encryption(code);
                 Assert.NotEqual(code, saved);
                 Assert.Equal(code, Encrypt.Decryption(saved));
+                Assert.Equal(code, Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(saved), null, DataProtectionScope.CurrentUser)));
             }
         }
     }

@@ -4,25 +4,16 @@ using System.Security.Cryptography;
 
 namespace Dralelor {
     public static class Encrypt {
-        private static readonly byte[] Key = Encoding.ASCII.GetBytes("LorvoRix-DDNS-Client-AES256-Key!");
-        private static readonly byte[] IV = Encoding.ASCII.GetBytes("LorvoRix-DDNS-IV");
-
         public static string Encryption(string strPlain) {
-            using (Aes aes = Aes.Create()) {
-                ICryptoTransform encryptor = aes.CreateEncryptor(Key, IV);
-                byte[] plain = Encoding.UTF8.GetBytes(strPlain);
+            byte[] plain = Encoding.UTF8.GetBytes(strPlain);
 
-                return Convert.ToBase64String(encryptor.TransformFinalBlock(plain, 0, plain.Length));
-            }
+            return Convert.ToBase64String(ProtectedData.Protect(plain, null, DataProtectionScope.CurrentUser));
         }
 
         public static string Decryption(string strCipher) {
-            using (Aes aes = Aes.Create()) {
-                ICryptoTransform decryptor = aes.CreateDecryptor(Key, IV);
-                byte[] cipher = Convert.FromBase64String(strCipher);
+            byte[] cipher = Convert.FromBase64String(strCipher);
 
-                return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(cipher, 0, cipher.Length));
-            }
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(cipher, null, DataProtectionScope.CurrentUser));
         }
     }
 }
