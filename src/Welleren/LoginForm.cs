@@ -149,12 +149,12 @@ namespace Welleren {
 
         private void LoginButton_Click(object sender, EventArgs e) {
             
-            LoginAuth isValidate = new LoginAuth();
+            LoginAuth loginAuth = new LoginAuth();
 
             ID = IDTextBox.Text;
             AuthCode = AuthTextBox.Text;
 
-            if(isValidate.IsValidate(ID, AuthCode)) {
+            if(loginAuth.IsValidate(ID, AuthCode)) {
                 listHost = new List<string>();
                 listUpdate = new List<string>();
 
@@ -188,14 +188,14 @@ namespace Welleren {
                     writeUpdateFile.Close();
                 }
 
-                MainForm main = new MainForm(this, ID, AuthCode, listHost, listUpdate, isValidate, AutoLoginCheckBox.Checked, AutoStartCheckBox.Checked);
+                MainForm main = new MainForm(this, ID, AuthCode, listHost, listUpdate, loginAuth, AutoLoginCheckBox.Checked, AutoStartCheckBox.Checked);
                 main.Show();
                 Visible = false;
                 SaveReg();
                 bLoginSuccess = true;
             } else {
-                if(isValidate.Code != "disconnected") { 
-                    LoginAuth.errorMsg(Convert.ToInt32(isValidate.Code));
+                if(loginAuth.Code != "disconnected") { 
+                    LoginAuth.errorMsg(Convert.ToInt32(loginAuth.Code));
                 }
                 bLoginSuccess = false;
             }

@@ -14,11 +14,11 @@ namespace Welleren {
 
         private String myDocAddr = Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 
-        public MainForm(LoginForm loginForm, string ID, string AuthCode, List<string> listHost, List<string> listUpdate, LoginAuth isValidate, bool autoLogin, bool autoStart) {
+        public MainForm(LoginForm loginForm, string ID, string AuthCode, List<string> listHost, List<string> listUpdate, LoginAuth loginAuth, bool autoLogin, bool autoStart) {
             InitializeComponent();
 
             this.loginForm = loginForm;
-            this.loginAuth = isValidate;
+            this.loginAuth = loginAuth;
             this.ID = ID;
             this.AuthCode = AuthCode;
 
