@@ -89,9 +89,7 @@ namespace Dralelor {
         public static string Client_IP {
             get {
                 try {
-                    string getIP = new WebClient().DownloadString("http://dyna.dnsever.com/getip.php");
-
-                    return getIP;
+                    return new WebClient().DownloadString("http://dyna.dnsever.com/getip.php");
                 } catch (Exception) {
                     return string.Empty;
                 }

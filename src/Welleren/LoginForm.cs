@@ -84,7 +84,7 @@ namespace Welleren {
                 AutoLoginCheckBox.Checked = true;
                 try {
                     RegistryKey exeKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
-                    exeKey.SetValue("DDNSLorvoRix", Application.ExecutablePath.ToString());
+                    exeKey.SetValue("DDNSLorvoRix", Application.ExecutablePath);
                     exeKey.Close();
                 }catch(Exception ex) {
                     MessageBox.Show("시작프로그램에 등록 실패 : " + ex.Message);
